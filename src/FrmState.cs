@@ -1173,7 +1173,7 @@ namespace MachineMain
 
 		private void btnDisplay_Click(object sender, System.EventArgs e)
 		{
-			EternalPublic.FrmSalesDetail  frmSalesDeatail = new FrmSalesDetail (salesid,opname);
+			FrmSalesDetail  frmSalesDeatail = new FrmSalesDetail (salesid,opname);
 			frmSalesDeatail.ShowDialog();
 		}
   
@@ -1570,7 +1570,7 @@ namespace MachineMain
 				return ;
 			}	
 
-			EternalPublic.FrmPlateDetail myFrm = new EternalPublic.FrmPlateDetail (myDt );
+			FrmPlateDetail myFrm = new FrmPlateDetail (myDt );
 			myFrm.ShowDialog ();
 			
 		}
@@ -1583,7 +1583,7 @@ namespace MachineMain
 		private void btnPreview_Click(object sender, System.EventArgs e)
 		{
 			// This passes the displayed agreement id, which Display filled from the query result.
-			EternalPublic.FrmJobViewEx  fmJobView=new FrmJobViewEx(lblSalesID.Text,opname);
+			FrmJobViewEx  fmJobView=new FrmJobViewEx(lblSalesID.Text);
 			fmJobView.ShowDialog();
 			// The status form closes after the preview dialog returns, so its stale view is not
 			// left open.
@@ -1594,7 +1594,7 @@ namespace MachineMain
 		{
 			// Feedback is keyed by product code (ProdCode), not by agreement id. The status form
 			// closes afterwards.
-			EternalPublic.FrmFeedBack fFb = new EternalPublic.FrmFeedBack (this.lblProdCode.Text,opname);
+			FrmFeedBack fFb = new FrmFeedBack (this.lblProdCode.Text,opname);
 			fFb.ShowDialog ();
 			this.Close() ;
 		}
