@@ -1092,6 +1092,14 @@ namespace MachineMain
             ChangeBackColor(sender);
         }
       
+        /// <summary>
+        /// 导出至Excel
+        /// </summary>
+        private void btnExport_Click(object sender, EventArgs e)
+        {
+            cPublic.ExportToExcel(lvList);
+        }
+
         private void FrmSalesList_Load(object sender, System.EventArgs e)
         {
             //获取前一个窗体传递过来的参数
@@ -1841,7 +1849,7 @@ namespace MachineMain
             this.btnExport.Size = new System.Drawing.Size(94, 25);
             this.btnExport.TabIndex = 229;
             this.btnExport.Text = "导出至Excel";
-            this.btnExport.Visible = false;
+            this.btnExport.Click += new System.EventHandler(this.btnExport_Click);
             // 
             // radDeliverTime
             // 

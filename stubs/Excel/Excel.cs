@@ -101,7 +101,7 @@ namespace Microsoft.Office.Interop.Excel
                 }
                 text.Append(string.Join("\t", line)).Append('\n');
             }
-            File.WriteAllText(path, text.ToString(), Encoding.UTF8);
+            File.WriteAllText(path, text.ToString(), new UTF8Encoding(false));
         }
     }
 

@@ -46,10 +46,13 @@ namespace MachineMain.Tests
             {
                 throw new InvalidOperationException("The SQL Server stand-in did not start.");
             }
-            Connection = new DBclass(true).SqlCon;
+            database = new DBclass(true);
         }
 
-        public SqlConnection Connection { get; private set; }
+        // Kept, so that its finalizer does not close the connection.
+        private readonly DBclass database;
+
+        public SqlConnection Connection { get { return database.SqlCon; } }
 
         /// <summary>Empties every table, so each test starts from its own rows.</summary>
         public void Clear()
