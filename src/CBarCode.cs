@@ -32,7 +32,7 @@ namespace MachineMain
             BarCode = barCode;
             BarCodeWidgeToNarrowRatio = 3;
             BarCodeWeight = 1;
-            BarCodeHeight = 30;
+            BarCodeHeight = 26;
         }
 
         /// <summary>The text to encode, without the '*' start and stop characters.</summary>

@@ -109,10 +109,12 @@ namespace MachineMain
             dbc.FillDataSet(select, dSet, "ProtocolList");
             System.Data.DataTable dTable = dSet.Tables["ProtocolList"];
 
-            // With no matching agreement, nothing is drawn and the user is told the order number
-            // does not exist.
+            // With no matching agreement, nothing is drawn and the user is told once that the
+            // order number does not exist: the sheet stops repainting, so the notice does not
+            // come back each time the picture box is painted again.
             if (dTable.Rows.Count < 1)
             {
+                this.picProtocol.Paint -= new System.Windows.Forms.PaintEventHandler(this.picProtocol_Paint);
                 MessageBox.Show("没有该单据号！请重新输入。", "提示：", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 dSet.Clear();
                 return;

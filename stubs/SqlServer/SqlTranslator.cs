@@ -1,7 +1,8 @@
 // Stand-in for Microsoft SQL Server: turns the T-SQL that the program sends into SQLite's dialect.
 // It covers only what the program and its schema use: SELECT TOP n, alias=expression in a select
 // list, several INSERT/UPDATE/DELETE statements back to back with no separator, user scalar
-// functions called as dbo.name(), CREATE FUNCTION ... RETURN (expression), and IDENTITY columns.
+// functions called as dbo.name(), CREATE FUNCTION ... RETURN (expression), IDENTITY columns, and
+// character columns, which compare and sort under the server's collation.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -45,7 +46,10 @@ namespace SqlServerStandIn
 
     public static class SqlTranslator
     {
+        /// <summary>The server's collation: Chinese order, case-insensitive, trailing spaces ignored.</summary>
+        public const string Collation = "Chinese_PRC_CI_AS";
         private static readonly string[] StatementStarts = { "INSERT", "UPDATE", "DELETE", "SELECT", "CREATE", "DROP", "ALTER" };
+        private static readonly string[] TextTypes = { "CHAR", "VARCHAR", "NCHAR", "NVARCHAR", "TEXT", "NTEXT" };
 
         public static List<Token> Tokenize(string sql)
         {
@@ -176,7 +180,7 @@ namespace SqlServerStandIn
                 List<Token> translated = ReplaceFunctions(tokens, functions);
                 if (first.Is("CREATE") && NextWord(translated, translated.IndexOf(translated.First(t => t.Kind != TokenKind.Space))) is Token table && table.Is("TABLE"))
                 {
-                    translated = TranslateIdentity(translated);
+                    translated = TranslateCreateTable(translated);
                 }
                 if (first.Is("SELECT"))
                 {
@@ -303,45 +307,75 @@ namespace SqlServerStandIn
         }
 
         /// <summary>
-        /// A column "name type IDENTITY(seed, step)" becomes "name INTEGER PRIMARY KEY
-        /// AUTOINCREMENT"; a PRIMARY KEY later in the same column definition is dropped.
+        /// In each column definition, "type IDENTITY(seed, step)" becomes "INTEGER PRIMARY KEY
+        /// AUTOINCREMENT" (a PRIMARY KEY later in the definition is dropped), and a character
+        /// type gets the server's collation.
         /// </summary>
-        private static List<Token> TranslateIdentity(List<Token> tokens)
+        private static List<Token> TranslateCreateTable(List<Token> tokens)
         {
-            List<Token> result = new List<Token>(tokens);
-            int at = result.FindIndex(t => t.Is("IDENTITY"));
-            if (at < 0) return result;
-            int typeAt = at - 1;
-            while (result[typeAt].Kind == TokenKind.Space) typeAt--;
-            if (result[typeAt].Is(")"))
-            {
-                while (!result[typeAt].Is("(")) typeAt--;
-                typeAt--;
-                while (result[typeAt].Kind == TokenKind.Space) typeAt--;
-            }
-            int end = at + 1;
-            while (end < result.Count && result[end].Kind == TokenKind.Space) end++;
-            if (end < result.Count && result[end].Is("("))
-            {
-                while (!result[end].Is(")")) end++;
-                end++;
-            }
+            int open = tokens.FindIndex(t => t.Is("("));
+            List<Token> result = tokens.Take(open + 1).ToList();
+            List<Token> definition = new List<Token>();
             int depth = 0;
-            for (int i = end; i < result.Count; i++)
+            for (int i = open + 1; i < tokens.Count; i++)
             {
-                if (result[i].Is("(")) depth++;
-                if (result[i].Is(")")) { if (depth == 0) break; depth--; }
-                if (result[i].Is(",") && depth == 0) break;
-                if (result[i].Is("PRIMARY") && NextWord(result, i) is Token key && key.Is("KEY"))
+                if (tokens[i].Is("(")) depth++;
+                if (tokens[i].Is(")")) depth--;
+                if (depth < 0 || (depth == 0 && tokens[i].Is(",")))
                 {
-                    int keyAt = result.IndexOf(key);
-                    result.RemoveRange(i, keyAt - i + 1);
-                    break;
+                    result.AddRange(TranslateColumn(definition));
+                    definition = new List<Token>();
+                    if (depth < 0)
+                    {
+                        result.AddRange(tokens.Skip(i));
+                        break;
+                    }
+                    result.Add(tokens[i]);
+                    continue;
                 }
+                definition.Add(tokens[i]);
             }
-            result.RemoveRange(typeAt, end - typeAt);
-            result.Insert(typeAt, new Token(TokenKind.Word, "INTEGER PRIMARY KEY AUTOINCREMENT"));
             return result;
+        }
+
+        private static List<Token> TranslateColumn(List<Token> definition)
+        {
+            List<Token> result = new List<Token>(definition);
+            List<Token> words = result.Where(t => t.Kind != TokenKind.Space).ToList();
+            if (words.Count < 2 || new[] { "CONSTRAINT", "PRIMARY", "UNIQUE", "FOREIGN", "CHECK" }.Any(k => words[0].Is(k)))
+            {
+                return result;
+            }
+            int typeAt = result.IndexOf(words[1]);
+            int typeEnd = TypeEnd(result, typeAt);
+            int identity = result.FindIndex(t => t.Is("IDENTITY"));
+            if (identity >= 0)
+            {
+                int end = TypeEnd(result, identity);
+                int primary = result.FindIndex(end, t => t.Is("PRIMARY"));
+                if (primary >= 0)
+                {
+                    result.RemoveRange(primary, result.FindIndex(primary, t => t.Is("KEY")) - primary + 1);
+                }
+                result.RemoveRange(typeAt, end - typeAt);
+                result.Insert(typeAt, new Token(TokenKind.Word, "INTEGER PRIMARY KEY AUTOINCREMENT"));
+            }
+            else if (TextTypes.Any(t => words[1].Is(t)))
+            {
+                result.Insert(typeEnd, new Token(TokenKind.Word, " COLLATE " + Collation));
+            }
+            return result;
+        }
+
+        /// <summary>The index after a word and its optional parenthesised arguments.</summary>
+        private static int TypeEnd(List<Token> tokens, int at)
+        {
+            int next = SkipSpace(tokens, at + 1);
+            if (next < tokens.Count && tokens[next].Is("("))
+            {
+                return tokens.FindIndex(next, t => t.Is(")")) + 1;
+            }
+            return at + 1;
         }
 
         /// <summary>SELECT TOP n becomes a LIMIT n at the end; alias=expression becomes expression AS alias.</summary>

@@ -47,6 +47,7 @@ namespace SqlServerStandIn
         private const int DoneMore = 0x01, DoneError = 0x02, DoneCount = 0x10, DoneAttention = 0x20;
         // Chinese_PRC_CI_AS: LCID 0x0804, case-insensitive, accent-sensitive.
         private static readonly byte[] Collation = { 0x04, 0x08, 0xD0, 0x00, 0x00 };
+        private static readonly CompareInfo Chinese = CultureInfo.GetCultureInfo("zh-CN").CompareInfo;
         private enum Kind { Int, BigInt, Float, Text }
 
         private readonly TcpClient client;
@@ -137,6 +138,7 @@ namespace SqlServerStandIn
                 DefaultTimeout = 30
             }.ToString());
             db.Open();
+            db.CreateCollation(SqlTranslator.Collation, (x, y) => Chinese.Compare(x.TrimEnd(' '), y.TrimEnd(' '), CompareOptions.IgnoreCase));
             Run("PRAGMA journal_mode=WAL");
             Run("CREATE TABLE IF NOT EXISTS __functions(name TEXT PRIMARY KEY, body TEXT)");
         }

@@ -42,8 +42,12 @@ namespace MachineMain.Tests
                         form.DialogResult = answer;
                         continue;
                     }
-                    if (onForm != null) onForm(form);
-                    form.Close();
+                    // Handled from the form's own message loop, so that dialogs it opens are answered too.
+                    form.BeginInvoke(new Action(() =>
+                    {
+                        if (onForm != null) onForm(form);
+                        form.Close();
+                    }));
                 }
             };
             timer.Start();
