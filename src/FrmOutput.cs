@@ -856,13 +856,14 @@ namespace MachineMain
         }
 
         /// <summary>
-        /// Only edited cells are handled. A changed Code looks up the paper and recomputes the
+        /// Only edited cells are handled: a dirty cell, or one whose value changed, since Mono's
+        /// grid never reports a dirty cell. A changed Code looks up the paper and recomputes the
         /// part's planned paper.
         /// </summary>
         private void dgvPage_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
 
-            if (!dgvPage.IsCurrentCellDirty) return;
+            if (!dgvPage.IsCurrentCellDirty && Convert.ToString(e.FormattedValue) == Convert.ToString(dgvPage[e.ColumnIndex, e.RowIndex].Value)) return;
             string cname = dgvPage.Columns[e.ColumnIndex].Name;
             string mCode;
             string mCraft = "";
