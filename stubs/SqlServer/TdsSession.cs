@@ -423,7 +423,7 @@ namespace SqlServerStandIn
                 }
                 return true;
             }
-            catch (Exception e) when (e is SqliteException || e is FormatException || e is InvalidOperationException)
+            catch (Exception e)
             {
                 WriteError(reply, 50000, e.Message);
                 WriteDone(reply, doneToken, DoneError, 0, 0);

@@ -141,7 +141,7 @@ namespace MachineMain.Tests
         {
             using (FrmState form = Open())
             {
-                Assert.Equal(new[] { "该协议书尚未有流转单！" }, Click(form, "btnPlate", f => Assert.True(false, "opened without a plate row")));
+                Assert.Equal(new[] { "该协议书尚未有流转单！" }, Click(form, "btnPlate", f => Assert.Fail("opened without a plate row")));
                 db.Insert("PlateList", new { SalesID = "XS1", CstName = "华东印务", CodeNeed = new string('版', 100) });
                 Bitmap sheet = new Bitmap(780, 1120);
                 Click(form, "btnPlate", f =>
