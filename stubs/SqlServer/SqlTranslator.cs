@@ -27,11 +27,6 @@ namespace SqlServerStandIn
         {
             return (Kind == TokenKind.Word || Kind == TokenKind.Symbol) && string.Equals(Text, word, StringComparison.OrdinalIgnoreCase);
         }
-
-        public override string ToString()
-        {
-            return Text;
-        }
     }
 
     public class Statement

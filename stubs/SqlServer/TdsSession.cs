@@ -444,9 +444,14 @@ namespace SqlServerStandIn
         private static Kind ColumnKind(string declared, List<object[]> rows, int column)
         {
             IEnumerable<object> values = rows.Select(r => r[column]).Where(v => !(v is DBNull));
-            bool known = !string.IsNullOrEmpty(declared) && declared.ToUpperInvariant() != "BLOB" && declared.ToUpperInvariant() != "INTEGER";
-            Kind kind = known ? Declared(declared) : (values.Any() && values.All(v => v is long) ? Kind.Int
-                : values.Any() && values.All(v => v is long || v is double) ? Kind.Float : (declared ?? "").ToUpperInvariant() == "INTEGER" && !values.Any() ? Kind.Int : Kind.Text);
+            // Without a declared type (or with INTEGER, which SQLite also reports for a value's
+            // storage class), the kind comes from the values.
+            string upper = (declared ?? "").ToUpperInvariant();
+            Kind kind;
+            if (upper != "" && upper != "BLOB" && upper != "INTEGER") kind = Declared(declared);
+            else if (values.Any(v => !(v is long || v is double))) kind = Kind.Text;
+            else if (values.Any(v => v is double)) kind = Kind.Float;
+            else kind = values.Any() || upper == "INTEGER" ? Kind.Int : Kind.Text;
             if (kind == Kind.Int || kind == Kind.BigInt)
             {
                 if (!values.All(v => v is long || (v is string s && long.TryParse(s, NumberStyles.Integer, CultureInfo.InvariantCulture, out _))))

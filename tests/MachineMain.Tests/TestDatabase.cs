@@ -67,28 +67,26 @@ namespace MachineMain.Tests
         public void Insert(string table, object values)
         {
             PropertyInfo[] columns = values.GetType().GetProperties();
-            SqlCommand command = new SqlCommand("insert into " + table + " (" + string.Join(",", columns.Select(c => c.Name))
-                + ") values (" + string.Join(",", columns.Select(c => "@" + c.Name)) + ")", Connection);
-            foreach (PropertyInfo column in columns)
-            {
-                command.Parameters.AddWithValue("@" + column.Name, column.GetValue(values) ?? DBNull.Value);
-            }
-            command.ExecuteNonQuery();
+            Command("insert into " + table + " (" + string.Join(",", columns.Select(c => c.Name))
+                + ") values (" + string.Join(",", columns.Select(c => "@" + c.Name)) + ")", values).ExecuteNonQuery();
         }
 
         public DataTable Rows(string sql, object parameters = null)
         {
-            SqlCommand command = new SqlCommand(sql, Connection);
-            if (parameters != null)
-            {
-                foreach (PropertyInfo p in parameters.GetType().GetProperties())
-                {
-                    command.Parameters.AddWithValue("@" + p.Name, p.GetValue(parameters));
-                }
-            }
             DataTable table = new DataTable();
-            new SqlDataAdapter(command).Fill(table);
+            new SqlDataAdapter(Command(sql, parameters)).Fill(table);
             return table;
+        }
+
+        /// <summary>A command whose @parameters are the properties of parameters.</summary>
+        private SqlCommand Command(string sql, object parameters)
+        {
+            SqlCommand command = new SqlCommand(sql, Connection);
+            foreach (PropertyInfo p in parameters == null ? new PropertyInfo[0] : parameters.GetType().GetProperties())
+            {
+                command.Parameters.AddWithValue("@" + p.Name, p.GetValue(parameters) ?? DBNull.Value);
+            }
+            return command;
         }
 
         public void Dispose()
