@@ -30,7 +30,8 @@ namespace MachineMain
 			opname=tName;
 			DBclass Dbc=new DBclass();
 			String Cmdtxt="select dept from Person where Name='"+SqlText(opname)+"'";
-			Dept=dbc.GetSingleValue(Cmdtxt).ToString();
+			// An operator with no Person row gets an empty department.
+			Dept=Convert.ToString(dbc.GetSingleValue(Cmdtxt));
 			Init(mProdCode);
 		}
 		private static string SqlText(string value)
@@ -102,6 +103,7 @@ namespace MachineMain
 				{
 					components.Dispose();
 				}
+				dbc.SqlCon.Close();
 			}
 			base.Dispose( disposing );
 		}

@@ -518,6 +518,9 @@ namespace MachineMain
             double mActUse;
             //操作用纸录入
             string queryStr2 = "";
+            // Each part's paper width and weight go in as decimal parameters of the shared
+            // command, so the cell text never becomes part of the statement.
+            dbc.SqlComm.Parameters.Clear();
            
             //计薪记录
             string queryStr3 = "";
@@ -541,9 +544,9 @@ namespace MachineMain
                 mCurrentUse = 0;
                 mFinishNum = 0;
                 mFinishPrint = 0;
-                // Unlike CheckInput, this loop writes every row with a non-empty quantity, which
-                // includes rows holding "0".
-                if (dgvPage["Num", j].EditedFormattedValue.ToString() != "")
+                // As in CheckInput, rows whose quantity is empty or "0" are skipped.
+                if (dgvPage["Num", j].EditedFormattedValue.ToString() != ""
+                     && dgvPage["Num", j].EditedFormattedValue.ToString() != "0")
                 {
                     mFinishNum = Convert.ToInt32(dgvPage["Num", j].EditedFormattedValue.ToString());
                     // A non-numeric paper count stops the save before any statement runs.
@@ -568,8 +571,10 @@ namespace MachineMain
                     queryStr2 += mActUse.ToString(CultureInfo.InvariantCulture) + ",'";
                     queryStr2 += SqlText(dgvPage["Code", j].EditedFormattedValue.ToString()) + "','";
                     queryStr2 += SqlText(dgvPage["PaperType", j].EditedFormattedValue.ToString()) + "',";
-                    queryStr2 += dgvPage["PaperWidth", j].EditedFormattedValue.ToString() + ",";
-                    queryStr2 += dgvPage["PaperWeight", j].EditedFormattedValue.ToString() + ",";
+                    queryStr2 += "@PaperWidth" + j + ",";
+                    queryStr2 += "@PaperWeight" + j + ",";
+                    dbc.SqlComm.Parameters.Add("@PaperWidth" + j, SqlDbType.Decimal).Value = dgvPage["PaperWidth", j].EditedFormattedValue;
+                    dbc.SqlComm.Parameters.Add("@PaperWeight" + j, SqlDbType.Decimal).Value = dgvPage["PaperWeight", j].EditedFormattedValue;
                     queryStr2 += dgvPage["PlanUse", j].EditedFormattedValue.ToString() + ",";
                     queryStr2 += mCurrentUse.ToString("0.00") + ")";
 

@@ -31,8 +31,8 @@ namespace MachineMain
             string select = "select seeprice from person where name='" + (opname ?? "").Replace("'", "''") + "'";
             DBclass temp = new DBclass();
             // Whatever GetSingleValue returns is turned into text. Only the exact string "1"
-            // unlocks prices in PrintProtocol.
-            SeePrice = temp.GetSingleValue(select).ToString();
+            // unlocks prices in PrintProtocol; an operator with no Person row gets "".
+            SeePrice = Convert.ToString(temp.GetSingleValue(select));
         }
 
         protected override void Dispose(bool disposing)

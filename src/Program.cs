@@ -14,8 +14,9 @@ namespace MachineMain
             Application.EnableVisualStyles();
        
             Application.SetCompatibleTextRenderingDefault(false);
-            // Starts on the sales list, passing administrator rights through Tag.
-            Application.Run(new FrmSalesList {Tag = @"|系统管理员" });
+            // Starts on the sales list as the operator that the Operator setting names (App.config),
+            // passed through Tag; that person's rights come from the Person table.
+            Application.Run(new FrmSalesList {Tag = "|" + Properties.Settings.Default.Operator });
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.Data.SqlTypes;
@@ -152,6 +153,8 @@ namespace MachineMain
             g.DrawPath(DrawPen, mydraw);
             SolidBrush mybrush = new SolidBrush(color);
             g.FillPath(mybrush, mydraw);
+            mybrush.Dispose();
+            mydraw.Dispose();
         }
 
         public static void PrintRectangle(int X, int Y, int Width, int Height, Pen DrawPen, Graphics g)
@@ -160,6 +163,7 @@ namespace MachineMain
             Rectangle myRect = new Rectangle(X, Y, Width, Height);
             mydraw.AddRectangle(myRect);
             g.DrawPath(DrawPen, mydraw);
+            mydraw.Dispose();
         }
 
         public static void PrintCircle(int X, int Y, int mRadius, Pen DrawPen, Graphics g)
@@ -431,8 +435,10 @@ namespace MachineMain
                     }
                     int i, j;
                     // Rows are read from the underlying table in storage order, so a filter or
-                    // sort on the view does not change what is exported.
-                    int rowcount = dtSource.Table.Rows.Count;
+                    // sort on the view does not change what is exported. Rows deleted but not yet
+                    // accepted are left out.
+                    DataRow[] rows = dtSource.Table.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted).ToArray();
+                    int rowcount = rows.Length;
                     int columncount = dtSource.Table.Columns.Count;
                     string[,] ColDatas = new string[rowcount, columncount];
                     Excel.Application excelApp = new Excel.ApplicationClass();           
@@ -440,7 +446,7 @@ namespace MachineMain
                     // ToString.
                     for (i = 0; i < rowcount; i++)
                         for (j = 0; j < columncount; j++)
-                         ColDatas[i, j] = dtSource.Table.Rows[i][j].ToString();
+                         ColDatas[i, j] = rows[i][j].ToString();
                     ((Excel.Workbooks)excelApp.Workbooks).Add((object)true);
                     // Excel is shown before filling, so the user sees the data arrive.
                     excelApp.Visible = true;
@@ -449,7 +455,7 @@ namespace MachineMain
                     // One Value2 assignment writes the whole block in a single interop call
                     // instead of one call per cell. For 100 rows and 5 columns it fills A2:E101.
                     excelApp.get_Range("A2", Nothing).get_Resize(rowcount, columncount).Value2 = ColDatas;
-                    excelApp.get_Range("A1", Nothing).get_Resize(rowcount + 1, columncount + 1).Borders.LineStyle = 1;
+                    excelApp.get_Range("A1", Nothing).get_Resize(rowcount + 1, columncount).Borders.LineStyle = 1;
                     excelApp = null;
                     System.GC.Collect();
                 }
@@ -467,9 +473,9 @@ namespace MachineMain
         public static void ExportToExcel(DataGridView Dtg)//导出到Excel
         {
             object Nothing = System.Reflection.Missing.Value;
-            // Rows.Count includes the new-row placeholder when adding rows is allowed, so that row
-            // alone passes this check.
-            if (Dtg.Rows.Count > 0)
+            // Rows.Count includes the new-row placeholder when adding rows is allowed, so a grid
+            // whose only row is that placeholder (NewRowIndex 0) counts as empty.
+            if (Dtg.Rows.Count > 0 && Dtg.NewRowIndex != 0)
             {
                 try
                 {
@@ -483,19 +489,20 @@ namespace MachineMain
                         dtSource = ((DataTable)Dtg.DataSource).DefaultView;
                     }
                     int i, j;
-                    int rowcount = dtSource.Table.Rows.Count;
+                    DataRow[] rows = dtSource.Table.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted).ToArray();
+                    int rowcount = rows.Length;
                     int columncount = dtSource.Table.Columns.Count;
                     string[,] ColDatas = new string[rowcount, columncount];
                     Excel.Application excelApp = new Excel.ApplicationClass();
                     for (i = 0; i < rowcount; i++)
                         for (j = 0; j < columncount; j++)
-                            ColDatas[i, j] = dtSource.Table.Rows[i][j].ToString();
+                            ColDatas[i, j] = rows[i][j].ToString();
                     ((Excel.Workbooks)excelApp.Workbooks).Add((object)true);
                     excelApp.Visible = true;
                     for (j = 0; j < columncount; j++)
                         excelApp.Cells[1, j + 1] = dtSource.Table.Columns[j].ColumnName;
                     excelApp.get_Range("A2", Nothing).get_Resize(rowcount, columncount).Value2 = ColDatas;
-                    excelApp.get_Range("A1", Nothing).get_Resize(rowcount + 1, columncount + 1).Borders.LineStyle = 1;
+                    excelApp.get_Range("A1", Nothing).get_Resize(rowcount + 1, columncount).Borders.LineStyle = 1;
                     excelApp = null;
                     System.GC.Collect();
                 }
@@ -529,7 +536,7 @@ namespace MachineMain
                     for (j = 0; j < columncount; j++)
                         excelApp.Cells[1, j + 1] = lv.Columns[j].Text;
                     excelApp.get_Range("A2", Nothing).get_Resize(rowcount, columncount).Value2 = ColDatas;
-                    excelApp.get_Range("A1", Nothing).get_Resize(rowcount + 1, columncount + 1).Borders.LineStyle = 1;
+                    excelApp.get_Range("A1", Nothing).get_Resize(rowcount + 1, columncount).Borders.LineStyle = 1;
                     // Unlike the grid exports, Excel is shown only after all data is written.
                     excelApp.Visible = true;
                     excelApp = null;

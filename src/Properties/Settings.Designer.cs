@@ -10,5 +10,13 @@ namespace MachineMain.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("系统管理员")]
+        public string Operator {
+            get {
+                return ((string)(this["Operator"]));
+            }
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -211,6 +212,28 @@ namespace MachineMain.Tests
             Assert.EndsWith("\t缴库\t送货", lines[0]);
             Assert.StartsWith("1\tA1\t客户A1\t产品A1\tPA1\t新版\t卷式\t", lines[1]);
             Assert.StartsWith("急！\tB1\t", lines[2]);
+        }
+
+        [Fact]
+        public void GridExportLeavesOutARowDeletedButNotYetAccepted()
+        {
+            DataTable table = new DataTable("SalesAccount");
+            table.Columns.Add("SalesID");
+            foreach (string id in new[] { "A1", "A2", "A3" }) table.Rows.Add(id);
+            table.AcceptChanges();
+            table.Rows[1].Delete();
+            string file = Path.GetTempFileName();
+            Environment.SetEnvironmentVariable("EXCEL_STANDIN_FILE", file);
+            using (Form form = new Form())
+            {
+                DataGrid grid = new DataGrid { DataSource = table, Dock = DockStyle.Fill };
+                form.Controls.Add(grid);
+                form.Show();
+                Assert.Empty(Ui.Dialogs(() => cPublic.ExportToExcel(grid)));
+            }
+            string[] lines = File.ReadAllLines(file);
+            File.Delete(file);
+            Assert.Equal(new[] { "SalesID", "A1", "A3" }, lines);
         }
 
         [Fact]

@@ -88,9 +88,11 @@ namespace MachineMain.Tests
         [Theory]
         [InlineData("1", true)]
         [InlineData("0", false)]
+        [InlineData(null, false)]
         public void AgreementSheetDrawsThePageTableAndPricesOnlyForThoseAllowed(string seePrice, bool priceShown)
         {
-            db.Rows("update Person set SeePrice=@SeePrice", new { SeePrice = seePrice });
+            // null: the operator has no Person row.
+            db.Rows(seePrice == null ? "delete from Person" : "update Person set SeePrice=@SeePrice", new { SeePrice = seePrice });
             Bitmap sheet = new Bitmap(780, 1120);
             using (FrmState form = Open())
             {
@@ -203,6 +205,20 @@ namespace MachineMain.Tests
             DataRow saved = db.Rows("select * from JobFeedBackList where Content like '第二联%'").Rows[0];
             Assert.Equal("P-XS1 生产部 第二联偏色 " + Agreements.Operator, saved["ProdCode"] + " " + saved["Dept"] + " " + saved["Content"] + " " + saved["FeedBackPerson"]);
             Assert.True(form.IsDisposed);
+        }
+
+        [Fact]
+        public void FeedbackOfAnOperatorWithoutAPersonRowIsSavedWithoutADepartment()
+        {
+            db.Rows("delete from Person");
+            using (FrmFeedBack form = new FrmFeedBack("P-XS1", Agreements.Operator))
+            {
+                form.Show();
+                Ui.Field<RichTextBox>(form, "txtFeedBack").Text = "偏色";
+                Assert.Equal(new[] { "你确认 要提交[反馈意见]？", "提交成功！" }, Ui.Dialogs(() => Ui.Field<Button>(form, "btnPut").PerformClick(), DialogResult.Yes));
+            }
+            DataRow saved = db.Rows("select * from JobFeedBackList").Rows[0];
+            Assert.Equal("P-XS1  偏色", saved["ProdCode"] + " " + saved["Dept"] + " " + saved["Content"]);
         }
 
         [Theory]
