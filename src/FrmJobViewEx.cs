@@ -1130,7 +1130,7 @@ namespace MachineMain
                    + PrintJobTable.Rows[0]["NextCraft"].ToString(), tFont, e);
                 #region 绘制印张
                 x1 = PrintX - 2;
-                y1 = 138;
+                y1 = PrintY + 98;
                 w = 868;
                 h = 560;
                 DrawRoundRectangle(e.Graphics, pen, new Rectangle(x1, y1, w, h - 2), 4);
@@ -1265,6 +1265,9 @@ namespace MachineMain
 
                 for (int j = 0; j < PrintPageTable.Rows.Count; j++)
                 {
+                    // Each part starts from zero, so an empty column does not show the previous
+                    // part's value.
+                    PlanUse = SemiUse = SemiOutputRate = ProdUse = OutputRate = 0;
                     if (PrintPageTable.Rows[j]["PlanUse"].ToString() != "")
                         PlanUse = Convert.ToDouble(PrintPageTable.Rows[j]["PlanUse"].ToString());
                     if (PrintPageTable.Rows[j]["SemiUse"].ToString() != "")
@@ -1340,6 +1343,7 @@ namespace MachineMain
                 DrawRoundRectangle(e.Graphics, pen, new Rectangle(x1, y1 - 2, w - 2, h - 2), 4);
                 #endregion
                 #endregion
+                tFont.Dispose(); bFont.Dispose(); mFont.Dispose(); hFont.Dispose(); iFont.Dispose(); pen.Dispose();
             }
             catch (Exception err)
             {
@@ -1484,9 +1488,9 @@ namespace MachineMain
                     PrintJobTable.Rows[0]["JamSpecialLeft"].ToString()) * nRatio);
                 int Top = (int)(Convert.ToDouble(
                     PrintJobTable.Rows[0]["JamSpecialTop"].ToString()) * nRatio);
-                nX1 = OriginX + Length;
-                nY1 = OriginY + Left;
-                nX2 = nX1 + Top;
+                nX1 = OriginX + Left;
+                nY1 = OriginY + Top;
+                nX2 = nX1 + Length;
                 nY2 = nY1;
                 cPublic.PrintLine(nX1, nY1, nX2, nY2, DashPen, g);
                 cPublic.PrintText(nX2 + 5, nY2 - 5, "轧线", tFont, TextBrush, g);
@@ -1742,9 +1746,9 @@ namespace MachineMain
             nX = nX3;
             nY = nY3;
             cPublic.PrintRectangle(nX, nY, nWidth, nHeight, SolidPen, g);
-            // Flap shape depends on the envelope type. An unknown type draws only the plain
-            // outline.
-            switch (EnvelopeSpec)
+            // Flap shape depends on the envelope style (EnvelopeMode). An unknown style draws only
+            // the plain outline.
+            switch (EnvelopeMode)
             {
                 // 中式
                 case "中式":

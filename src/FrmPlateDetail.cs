@@ -26,8 +26,8 @@ namespace MachineMain
 		}
 
 		/// <summary>
-		/// Reads only row 0, so an empty table throws here. Fonts and pens created here are not
-		/// disposed.
+		/// Reads only row 0, so an empty table throws here. The fonts and pens created here are
+		/// disposed at the end.
 		/// </summary>
 		void PrintProtocol(DataTable mytable,Graphics e)
 		{
@@ -181,7 +181,9 @@ namespace MachineMain
 			PrintLine(x+30+670,y+750-crow/2,x+30+670, y+810-crow/2,Pen,e);
 			PrintLine(x+30+670,y+840-crow/2,x+30+670, y+1050-crow/2,Pen,e);
 			
-			
+			fontTitle.Dispose(); fontItemName.Dispose(); fontContent.Dispose(); fontItemNameContent.Dispose();
+			fontContentDetail.Dispose(); fontContentSmall.Dispose(); fontContentNum.Dispose(); fontContentContent.Dispose();
+			Pen.Dispose(); PenDashDotDot.Dispose();
 		}
 
 		private void PrintRow(int X, int Y,string PrintDocument,Font PrintFont,Graphics g)
@@ -269,13 +271,11 @@ namespace MachineMain
 		}
 
 		/// <summary>
-		/// Calling Invalidate inside Paint queues another paint straight away, so the sheet keeps
-		/// being redrawn for as long as the form is open.
+		/// The sheet is drawn each time the picture box is painted.
 		/// </summary>
 		private void picProtocol_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
 		{
 			PrintProtocol(PlateTable,e.Graphics);
-			picProtocol.Invalidate();
 		}
 
 		/// <summary>

@@ -459,6 +459,8 @@ namespace MachineMain
 
             PrintLine(x + 30 + 670, y + 120 - ch / 2, x + 30 + 670, y + 1050 - ch / 2, mPen, e);
 
+            mHeadlineFont1.Dispose(); mHeadlineFont2.Dispose(); mHeadFont.Dispose(); mHeadFont3.Dispose();
+            mHeadFont2.Dispose(); mHeadFont4.Dispose(); mHeadFont5.Dispose(); mPen.Dispose(); mPen2.Dispose();
         }
         private void PrintRow(int X, int Y, string PrintDocument,
             System.Drawing.Font PrintFont, System.Drawing.Graphics g)
@@ -538,7 +540,6 @@ namespace MachineMain
         private void picProtocol_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
         {
             this.PrintProtocol(this.SalesID, e.Graphics, opname);
-            this.picProtocol.Invalidate();
         }
 
         /// <summary>

@@ -1175,6 +1175,7 @@ namespace MachineMain
 		{
 			FrmSalesDetail  frmSalesDeatail = new FrmSalesDetail (salesid,opname);
 			frmSalesDeatail.ShowDialog();
+			frmSalesDeatail.Dispose();
 		}
   
 		private void Display(string salesid)
@@ -1380,9 +1381,9 @@ namespace MachineMain
 				LastMainNum=System.Convert.ToInt32(dt.Rows[0]["MainNum"].ToString());
 			}
 			// Percent is integer math, multiplied by 100 before dividing so it does not truncate
-			// to zero: MainNum 750 of Num 1000 gives 75. A Num of zero throws
-			// DivideByZeroException, and counts above Num give more than 100.
-			Mrate=100*LastMainNum/Num;
+			// to zero: MainNum 750 of Num 1000 gives 75. A Num of zero gives 0, and counts above
+			// Num give more than 100.
+			Mrate=Num==0 ? 0 : 100*LastMainNum/Num;
 			lblMainProgress.Text="主机\r\n"+Mrate.ToString()+"%";
 			//后道
 			if (dt.Rows[0]["BackNum"].ToString()=="")
@@ -1393,7 +1394,7 @@ namespace MachineMain
 			{
 				LastBackNum=System.Convert.ToInt32(dt.Rows[0]["BackNum"].ToString());
 			}
-			Brate=100*LastBackNum/Num;
+			Brate=Num==0 ? 0 : 100*LastBackNum/Num;
 			lblBackProgress.Text="后道\r\n"+Brate.ToString()+"%";
 			//质检
 			if (dt.Rows[0]["InspectNum"].ToString()=="")
@@ -1404,7 +1405,7 @@ namespace MachineMain
 			{
 				LastInspectNum=System.Convert.ToInt32(dt.Rows[0]["InspectNum"].ToString());
 			}
-			Irate=100*LastInspectNum/Num;
+			Irate=Num==0 ? 0 : 100*LastInspectNum/Num;
 			// The label on the inspect panel reads "首件签样", not the designer's "质检".
 			lblInspectProgress.Text="首件签样\r\n"+Irate.ToString()+"%";
 			//入库
@@ -1416,7 +1417,7 @@ namespace MachineMain
 			{
 				LastWareHouseNum=System.Convert.ToInt32(dt.Rows[0]["WareHouseNum"].ToString());
 			}
-			Wrate=100*LastWareHouseNum/Num;
+			Wrate=Num==0 ? 0 : 100*LastWareHouseNum/Num;
 			lblWareHouseProgress.Text="缴库\r\n"+Wrate.ToString()+"%";
 			//送货
 			if (dt.Rows[0]["SendNum"].ToString()=="")
@@ -1427,7 +1428,7 @@ namespace MachineMain
 			{
 				LastSendNum=System.Convert.ToInt32(dt.Rows[0]["SendNum"].ToString());
 			}
-			Srate=100*LastSendNum/Num;
+			Srate=Num==0 ? 0 : 100*LastSendNum/Num;
 			lblSendProgress.Text="送货\r\n"+Srate.ToString()+"%";
 
 			//显示各工序注意事项
@@ -1487,16 +1488,17 @@ namespace MachineMain
 			// button only gives current counts after the form has loaded.
 			FrmOutput frmOutPut=new FrmOutput(salesid,this.lblName.Text,Num,PrintNum,LastMainNum,opname);
 			frmOutPut.ShowDialog();
+			frmOutPut.Dispose();
 			//刷新进度图
 			Display(salesid);
 			// These direct paint calls draw the bars at once with the new rates after Display has
 			// recomputed them; they run after Display so they do not use the rates from before the
 			// dialog.
-			lblMainFlag_Paint(lblMainFlag,(new System.Windows.Forms.PaintEventArgs(lblMainFlag.CreateGraphics(), lblMainFlag.ClientRectangle)));
-			lblBackFlag_Paint(lblBackFlag,(new System.Windows.Forms.PaintEventArgs(lblBackFlag.CreateGraphics(), lblBackFlag.ClientRectangle)));
-			lblInspectFlag_Paint(lblInspectFlag,(new System.Windows.Forms.PaintEventArgs(lblInspectFlag.CreateGraphics(), lblInspectFlag.ClientRectangle)));
-			lblWareHouseFlag_Paint(lblWareHouseFlag,(new System.Windows.Forms.PaintEventArgs(lblWareHouseFlag.CreateGraphics(), lblWareHouseFlag.ClientRectangle)));
-			lblSendFlag_Paint(lblSendFlag,(new System.Windows.Forms.PaintEventArgs(lblSendFlag.CreateGraphics(), lblSendFlag.ClientRectangle)));
+			using (Graphics g=lblMainFlag.CreateGraphics()) lblMainFlag_Paint(lblMainFlag,(new System.Windows.Forms.PaintEventArgs(g, lblMainFlag.ClientRectangle)));
+			using (Graphics g=lblBackFlag.CreateGraphics()) lblBackFlag_Paint(lblBackFlag,(new System.Windows.Forms.PaintEventArgs(g, lblBackFlag.ClientRectangle)));
+			using (Graphics g=lblInspectFlag.CreateGraphics()) lblInspectFlag_Paint(lblInspectFlag,(new System.Windows.Forms.PaintEventArgs(g, lblInspectFlag.ClientRectangle)));
+			using (Graphics g=lblWareHouseFlag.CreateGraphics()) lblWareHouseFlag_Paint(lblWareHouseFlag,(new System.Windows.Forms.PaintEventArgs(g, lblWareHouseFlag.ClientRectangle)));
+			using (Graphics g=lblSendFlag.CreateGraphics()) lblSendFlag_Paint(lblSendFlag,(new System.Windows.Forms.PaintEventArgs(g, lblSendFlag.ClientRectangle)));
 
 			this.btnExit.Focus();
 		}
@@ -1511,7 +1513,7 @@ namespace MachineMain
 				// by the control.
 				int  width= Convert.ToInt32(widthPanel*Mrate/100);
 				int  height=Convert.ToInt32(heightPanel);
-				cPublic.PrintRectangle(0,0,width,height,new Pen(Color.Black,1),Color.Green,e.Graphics);
+				cPublic.PrintRectangle(0,0,width,height,Pens.Black,Color.Green,e.Graphics);
 		}
 
 		private void lblBackFlag_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
@@ -1520,7 +1522,7 @@ namespace MachineMain
 				int  heightPanel=Convert.ToInt32(72);
 				int  width= Convert.ToInt32(widthPanel*Brate/100);
 				int  height=Convert.ToInt32(heightPanel);
-				cPublic.PrintRectangle(0,0,width,height,new Pen(Color.Black,1),Color.Green,e.Graphics);
+				cPublic.PrintRectangle(0,0,width,height,Pens.Black,Color.Green,e.Graphics);
 		}
 
 		private void lblInspectFlag_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
@@ -1529,7 +1531,7 @@ namespace MachineMain
 				int  heightPanel=Convert.ToInt32(72);
 				int  width= Convert.ToInt32(widthPanel*Irate/100);
 				int  height=Convert.ToInt32(heightPanel);
-				cPublic.PrintRectangle(0,0,width,height,new Pen(Color.Black,1),Color.Green,e.Graphics);
+				cPublic.PrintRectangle(0,0,width,height,Pens.Black,Color.Green,e.Graphics);
 		}
 		private void lblWareHouseFlag_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
 		{
@@ -1537,7 +1539,7 @@ namespace MachineMain
 				int  heightPanel=Convert.ToInt32(72);
 				int  width= Convert.ToInt32(widthPanel*Wrate/100);
 				int  height=Convert.ToInt32(heightPanel);
-				cPublic.PrintRectangle(0,0,width,height,new Pen(Color.Black,1),Color.Green,e.Graphics);
+				cPublic.PrintRectangle(0,0,width,height,Pens.Black,Color.Green,e.Graphics);
 		}
 		private void lblSendFlag_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
 		{
@@ -1545,7 +1547,7 @@ namespace MachineMain
 				int  heightPanel=Convert.ToInt32(72);
 				int  width= Convert.ToInt32(widthPanel*Srate/100);
 				int  height=Convert.ToInt32(heightPanel);
-				cPublic.PrintRectangle(0,0,width,height,new Pen(Color.Black,1),Color.Green,e.Graphics);
+				cPublic.PrintRectangle(0,0,width,height,Pens.Black,Color.Green,e.Graphics);
 		}
 		#endregion
 
@@ -1553,6 +1555,7 @@ namespace MachineMain
 		{
 			EternalPublic.FrmView frmView = new EternalPublic.FrmView (this.salesid);
 			frmView.ShowDialog ();
+			frmView.Dispose();
 		}
 
 		private void btnPlate_Click(object sender, System.EventArgs e)
@@ -1572,6 +1575,7 @@ namespace MachineMain
 
 			FrmPlateDetail myFrm = new FrmPlateDetail (myDt );
 			myFrm.ShowDialog ();
+			myFrm.Dispose();
 			
 		}
 
@@ -1585,6 +1589,7 @@ namespace MachineMain
 			// This passes the displayed agreement id, which Display filled from the query result.
 			FrmJobViewEx  fmJobView=new FrmJobViewEx(lblSalesID.Text);
 			fmJobView.ShowDialog();
+			fmJobView.Dispose();
 			// The status form closes after the preview dialog returns, so its stale view is not
 			// left open.
 			this.Close() ;
@@ -1596,6 +1601,7 @@ namespace MachineMain
 			// closes afterwards.
 			FrmFeedBack fFb = new FrmFeedBack (this.lblProdCode.Text,opname);
 			fFb.ShowDialog ();
+			fFb.Dispose();
 			this.Close() ;
 		}
 

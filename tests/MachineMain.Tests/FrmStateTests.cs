@@ -118,10 +118,29 @@ namespace MachineMain.Tests
                 db.Rows("delete from SalesAccount");
                 System.Collections.Generic.List<string> messages = Click(form, "btnDisplay", f =>
                 {
-                    for (int i = 0; i < 3; i++) f.Refresh();
+                    for (int i = 0; i < 3; i++) Ui.Field<PictureBox>(f, "picProtocol").Refresh();
                 });
                 Assert.Equal(new[] { "没有该单据号！请重新输入。" }, messages);
             }
+        }
+
+        [Theory]
+        [InlineData("agreement")]
+        [InlineData("plate")]
+        public void AgreementAndPlateSheetsArePaintedOnlyWhenAsked(string sheetName)
+        {
+            db.Insert("PlateList", new { SalesID = "XS1", CstName = "华东印务" });
+            int paints = 0;
+            using (Form form = sheetName == "agreement" ? new FrmSalesDetail("XS1", Agreements.Operator) : (Form)new FrmPlateDetail(db.Rows("select * from PlateList")))
+            {
+                form.Show();
+                PictureBox sheet = Ui.Field<PictureBox>(form, "picProtocol");
+                sheet.Paint += (sender, e) => paints++;
+                sheet.Refresh();
+                // A sheet that asks for another paint while it paints is painted again here.
+                sheet.Update();
+            }
+            Assert.Equal(1, paints);
         }
 
         [Fact]
@@ -183,6 +202,25 @@ namespace MachineMain.Tests
             });
             Assert.Empty(messages);
             Assert.True(form.IsDisposed);
+        }
+
+        [Fact]
+        public void JobSheetDrawsTheSpecialCreaseFromItsLeftAndTopWithItsLength()
+        {
+            db.Rows("update JobList set JamSpecial='1', JamSpecialLength=200, JamSpecialLeft=50, JamSpecialTop=100");
+            Bitmap sheet = new Bitmap(964, 1220);
+            using (FrmJobViewEx form = new FrmJobViewEx("XS1"))
+            using (Graphics g = Graphics.FromImage(sheet))
+            {
+                g.Clear(Color.White);
+                PrintDocument document = Ui.Field<PrintDocument>(form, "pdoc");
+                Rectangle page = new Rectangle(0, 0, 964, 1220);
+                Ui.Call(form, "pdoc_PrintPage", document, new PrintPageEventArgs(g, page, page, document.DefaultPageSettings));
+            }
+            // The 500 mm paper is drawn 350 units wide from (70, 210), so 0.7 units a millimetre:
+            // the crease runs along y 210 + 70 from x 70 + 35 for 140 units.
+            Func<int, bool> blue = x => Enumerable.Range(279, 3).Any(y => sheet.GetPixel(x, y).B > 150 && sheet.GetPixel(x, y).R < 120);
+            Assert.All(Enumerable.Range(11, 9).Select(i => i * 10), x => Assert.True(blue(x), "crease at x " + x));
         }
 
         [Fact]
