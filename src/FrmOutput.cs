@@ -557,7 +557,8 @@ namespace MachineMain
                         return;
                     }
                     mFinishPrint = Convert.ToInt32(dgvPage["PrintNum", j].EditedFormattedValue.ToString());
-                    mUse = Convert.ToDouble(dgvPage["PlanUse", j].EditedFormattedValue.ToString());
+                    // A part with no planned paper counts as planning 0.
+                    double.TryParse(dgvPage["PlanUse", j].EditedFormattedValue.ToString(), out mUse);
                     // The planned paper for this shift is the part's PlanUse scaled by the share
                     // completed. Example: PlanUse 200, Num 250, PrintNum 1000 give 50.00.
                     mCurrentUse = mUse * mFinishNum / mFinishPrint;
@@ -575,7 +576,7 @@ namespace MachineMain
                     queryStr2 += "@PaperWeight" + j + ",";
                     dbc.SqlComm.Parameters.Add("@PaperWidth" + j, SqlDbType.Decimal).Value = dgvPage["PaperWidth", j].EditedFormattedValue;
                     dbc.SqlComm.Parameters.Add("@PaperWeight" + j, SqlDbType.Decimal).Value = dgvPage["PaperWeight", j].EditedFormattedValue;
-                    queryStr2 += dgvPage["PlanUse", j].EditedFormattedValue.ToString() + ",";
+                    queryStr2 += mUse.ToString(CultureInfo.InvariantCulture) + ",";
                     queryStr2 += mCurrentUse.ToString("0.00") + ")";
 
                     //出库记录

@@ -215,6 +215,19 @@ namespace MachineMain.Tests
         }
 
         [Fact]
+        public void APartWithoutPlannedPaperIsSavedAsPlanningNone()
+        {
+            db.Rows("update PageDemand set PlanUse=null where PageIndex=1");
+            using (FrmOutput form = Open())
+            {
+                Fill(form);
+                Assert.Equal(new[] { Confirm, Saved }, Save(form));
+            }
+            Assert.Equal(new[] { "0 200 100", "1 0 0" }, db.Rows("select * from WorkOutputDetail order by PageIndex").Rows.Cast<DataRow>()
+                .Select(r => r["PageIndex"] + " " + Convert.ToDouble(r["PlanUse"]) + " " + Convert.ToDouble(r["CurrentPlanUse"])));
+        }
+
+        [Fact]
         public void MainStageIsFinishedOnceEveryPartIsDone()
         {
             db.Insert("WorkOutput", new { ID = 1, SalesID = "XS1", Type = "主机", Num = 500 });
