@@ -1826,10 +1826,8 @@ namespace MachineMain
             float width = X2 - X1;
             // Space for the text in the middle of the dimension line: each side segment is (length
             // − text height) / 2. For a width of 100 and space 12, that is 44 pixels on each side.
-            // The variable names are swapped: heightHalf serves the horizontal case and widthHalf
-            // the vertical one.
-            float heightHalf = (width - space) / 2;
-            float widthHalf = (height - space) / 2;
+            float widthHalf = (width - space) / 2;
+            float heightHalf = (height - space) / 2;
             if (Aspect == "H")  //水平区域
             {
                 if (width > 8 * 2)  //如果起始点宽度大于16，首尾直接标注箭头，并与线段相连
@@ -1846,8 +1844,8 @@ namespace MachineMain
                     {
                         cPublic.PrintArrow(X1, Y1, 8, 3, "West", SolidPen, g);
                         cPublic.PrintArrow(X2, Y2, 8, 3, "East", SolidPen, g);
-                        cPublic.PrintLine(X1, Y1, X1 + heightHalf, Y1, SolidPen, g);
-                        cPublic.PrintLine(X2, Y2, X2 - heightHalf, Y2, SolidPen, g);
+                        cPublic.PrintLine(X1, Y1, X1 + widthHalf, Y1, SolidPen, g);
+                        cPublic.PrintLine(X2, Y2, X2 - widthHalf, Y2, SolidPen, g);
                     }
                 }
                 else  //如果起始点宽度小于等于16，箭头分列两端，但不与线段相连
@@ -1857,7 +1855,7 @@ namespace MachineMain
                 }
 
                 // 标注尺寸文本内容
-                cPublic.PrintText(X1 + heightHalf, Y1 - 12, DrawText, tFont, TextBrush, g);
+                cPublic.PrintText(X1 + widthHalf, Y1 - 12, DrawText, tFont, TextBrush, g);
 
             }
             else if (Aspect == "V")  //垂直区域
@@ -1874,8 +1872,8 @@ namespace MachineMain
                     {
                         cPublic.PrintArrow(X1, Y1, 8, 3, "North", SolidPen, g);
                         cPublic.PrintArrow(X2, Y2, 8, 3, "South", SolidPen, g);
-                        cPublic.PrintLine(X1, Y1, X1, Y1 + widthHalf, SolidPen, g);
-                        cPublic.PrintLine(X2, Y2, X2, Y2 - widthHalf, SolidPen, g);
+                        cPublic.PrintLine(X1, Y1, X1, Y1 + heightHalf, SolidPen, g);
+                        cPublic.PrintLine(X2, Y2, X2, Y2 - heightHalf, SolidPen, g);
                     }
                 }
                 else  //如果起始点高度小于16，箭头分列两端，但不与线段相连
@@ -1885,7 +1883,7 @@ namespace MachineMain
                 }
 
                 // 标注尺寸文本内容
-                cPublic.PrintText(X1 - 14, Y1 + widthHalf, DrawText, tFont, TextBrush, g);
+                cPublic.PrintText(X1 - 14, Y1 + heightHalf, DrawText, tFont, TextBrush, g);
 
             }
         }
