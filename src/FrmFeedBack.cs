@@ -48,10 +48,10 @@ namespace MachineMain
 			Cmdtxt+=" order by Dept,ID";
 			DataSet ds=new DataSet();
 			dbc.FillDataSet(Cmdtxt,ds,"FeedBackList");
-			DataTable dtopgegin=ds.Tables["FeedBackList"];
-			for(int i=0;i<dtopgegin.Rows.Count;i++)
+			DataTable dtFeedBack=ds.Tables["FeedBackList"];
+			for(int i=0;i<dtFeedBack.Rows.Count;i++)
 			{
-				txtOldFeedBack.Text =  txtOldFeedBack.Text +  dtopgegin.Rows[i]["Dept"].ToString()+":"+dtopgegin.Rows[i]["Content"].ToString()+"\r\n";
+				txtOldFeedBack.Text =  txtOldFeedBack.Text +  dtFeedBack.Rows[i]["Dept"].ToString()+":"+dtFeedBack.Rows[i]["Content"].ToString()+"\r\n";
 			}
 		}
 		private void btnExit_Click(object sender, System.EventArgs e)
