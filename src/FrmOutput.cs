@@ -455,11 +455,11 @@ namespace MachineMain
 
             double TotalSum;
             double mWorkSum = 0;
-            double mAsssistantSum = 0;
+            double mEachAssistantSum = 0;
 
             TotalSum = mOutputSum + mAssistantSum + mAddSum;
             mWorkSum = 0;
-            mAsssistantSum = 0;
+            mEachAssistantSum = 0;
             string mCPeople = "";
             // With assistants, the operator gets 62.8% of the total and the remaining 37.2% is
             // split evenly among them. Example: total 100 with 2 assistants gives 62.80 and 18.60
@@ -467,7 +467,7 @@ namespace MachineMain
             if (clbAssistant.CheckedItems.Count > 0)
             {
                 mWorkSum = TotalSum * 0.628;
-                mAsssistantSum = TotalSum * 0.372 / clbAssistant.CheckedItems.Count;
+                mEachAssistantSum = TotalSum * 0.372 / clbAssistant.CheckedItems.Count;
                 for (int i = 0; i < clbAssistant.CheckedItems.Count; i++)
                 {
                     mCPeople = mCPeople + clbAssistant.CheckedItems[i].ToString() + " ";
@@ -533,7 +533,7 @@ namespace MachineMain
                 for (int i = 0; i < clbAssistant.CheckedItems.Count; i++)
                 {
                     queryStr3 += " insert into  WorkOutputSum(ID,Name,PieceSum)values(";
-                    queryStr3 += CurrentID + ",'" + SqlText(clbAssistant.CheckedItems[i].ToString()) + "'," + mAsssistantSum.ToString("0.00") + ")";
+                    queryStr3 += CurrentID + ",'" + SqlText(clbAssistant.CheckedItems[i].ToString()) + "'," + mEachAssistantSum.ToString("0.00") + ")";
                 }
             }
             string queryStr4 = "";
@@ -737,12 +737,12 @@ namespace MachineMain
 
 
             AssistantSum = 0;
-            int sAssistantCPSAssistantTime = 0;
+            int sAssistantTime = 0;
             if (txtAssistantTime.Text != "")
-                sAssistantCPSAssistantTime = Convert.ToInt32(txtAssistantTime.Text);
+                sAssistantTime = Convert.ToInt32(txtAssistantTime.Text);
             // Assistant minutes are paid from a 4300 monthly figure over 174 hours. Example: 60
             // minutes gives 4300 * 60 / 174 / 60 ≈ 24.71.
-            AssistantSum = 4300.0 * sAssistantCPSAssistantTime / 174 / 60;
+            AssistantSum = 4300.0 * sAssistantTime / 174 / 60;
 
             OutputSum = 0;
             // Converts the order's piece count to units of ten thousand, raised by SkipNum percent
