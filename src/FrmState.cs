@@ -1506,48 +1506,43 @@ namespace MachineMain
 		#region 画进度图
 		private void lblMainFlag_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
 		{
-				int  widthPanel =Convert.ToInt32(88); 
-				int  heightPanel=Convert.ToInt32(72);
+				int  widthPanel =88;
+				int  heightPanel=72;
 				// Bar width scales the 88-pixel panel by the stage rate, e.g. Mrate 75 gives
 				// 88*75/100 = 66 pixels. A rate over 100 draws past the panel edge and is clipped
 				// by the control.
-				int  width= Convert.ToInt32(widthPanel*Mrate/100);
-				int  height=Convert.ToInt32(heightPanel);
-				cPublic.PrintRectangle(0,0,width,height,Pens.Black,Color.Green,e.Graphics);
+				int  width= widthPanel*Mrate/100;
+				cPublic.PrintRectangle(0,0,width,heightPanel,Pens.Black,Color.Green,e.Graphics);
 		}
 
 		private void lblBackFlag_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
 		{
-				int  widthPanel =Convert.ToInt32(88); 
-				int  heightPanel=Convert.ToInt32(72);
-				int  width= Convert.ToInt32(widthPanel*Brate/100);
-				int  height=Convert.ToInt32(heightPanel);
-				cPublic.PrintRectangle(0,0,width,height,Pens.Black,Color.Green,e.Graphics);
+				int  widthPanel =88;
+				int  heightPanel=72;
+				int  width= widthPanel*Brate/100;
+				cPublic.PrintRectangle(0,0,width,heightPanel,Pens.Black,Color.Green,e.Graphics);
 		}
 
 		private void lblInspectFlag_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
 		{
-				int  widthPanel =Convert.ToInt32(88); 
-				int  heightPanel=Convert.ToInt32(72);
-				int  width= Convert.ToInt32(widthPanel*Irate/100);
-				int  height=Convert.ToInt32(heightPanel);
-				cPublic.PrintRectangle(0,0,width,height,Pens.Black,Color.Green,e.Graphics);
+				int  widthPanel =88;
+				int  heightPanel=72;
+				int  width= widthPanel*Irate/100;
+				cPublic.PrintRectangle(0,0,width,heightPanel,Pens.Black,Color.Green,e.Graphics);
 		}
 		private void lblWareHouseFlag_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
 		{
-				int  widthPanel =Convert.ToInt32(88); 
-				int  heightPanel=Convert.ToInt32(72);
-				int  width= Convert.ToInt32(widthPanel*Wrate/100);
-				int  height=Convert.ToInt32(heightPanel);
-				cPublic.PrintRectangle(0,0,width,height,Pens.Black,Color.Green,e.Graphics);
+				int  widthPanel =88;
+				int  heightPanel=72;
+				int  width= widthPanel*Wrate/100;
+				cPublic.PrintRectangle(0,0,width,heightPanel,Pens.Black,Color.Green,e.Graphics);
 		}
 		private void lblSendFlag_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
 		{
-				int  widthPanel =Convert.ToInt32(88); 
-				int  heightPanel=Convert.ToInt32(72);
-				int  width= Convert.ToInt32(widthPanel*Srate/100);
-				int  height=Convert.ToInt32(heightPanel);
-				cPublic.PrintRectangle(0,0,width,height,Pens.Black,Color.Green,e.Graphics);
+				int  widthPanel =88;
+				int  heightPanel=72;
+				int  width= widthPanel*Srate/100;
+				cPublic.PrintRectangle(0,0,width,heightPanel,Pens.Black,Color.Green,e.Graphics);
 		}
 		#endregion
 
