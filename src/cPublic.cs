@@ -447,7 +447,7 @@ namespace MachineMain
                     for (i = 0; i < rowcount; i++)
                         for (j = 0; j < columncount; j++)
                          ColDatas[i, j] = rows[i][j].ToString();
-                    ((Excel.Workbooks)excelApp.Workbooks).Add((object)true);
+                    excelApp.Workbooks.Add(true);
                     // Excel is shown before filling, so the user sees the data arrive.
                     excelApp.Visible = true;
                     for (j = 0; j < columncount; j++)
@@ -497,7 +497,7 @@ namespace MachineMain
                     for (i = 0; i < rowcount; i++)
                         for (j = 0; j < columncount; j++)
                             ColDatas[i, j] = rows[i][j].ToString();
-                    ((Excel.Workbooks)excelApp.Workbooks).Add((object)true);
+                    excelApp.Workbooks.Add(true);
                     excelApp.Visible = true;
                     for (j = 0; j < columncount; j++)
                         excelApp.Cells[1, j + 1] = dtSource.Table.Columns[j].ColumnName;
@@ -532,7 +532,7 @@ namespace MachineMain
                     for (i = 0; i < rowcount; i++)
                         for (j = 0; j < columncount; j++)
                             ColDatas[i, j] = lv.Items[i].SubItems[j].Text; 
-                    ((Excel.Workbooks)excelApp.Workbooks).Add((object)true);
+                    excelApp.Workbooks.Add(true);
                     for (j = 0; j < columncount; j++)
                         excelApp.Cells[1, j + 1] = lv.Columns[j].Text;
                     excelApp.get_Range("A2", Nothing).get_Resize(rowcount, columncount).Value2 = ColDatas;
