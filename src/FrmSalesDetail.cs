@@ -124,8 +124,8 @@ namespace MachineMain
             int x = 40;							//x为水平坐标
             System.Drawing.Font mHeadlineFont1 = new Font("华文新魏", 22, FontStyle.Bold);
             System.Drawing.Font mHeadlineFont2 = new Font("华文新魏", 18, FontStyle.Bold);
-            System.Drawing.Font mHeadFont = new Font("宋体", (float)12.5);
-            System.Drawing.Font mHeadFont3 = new Font("宋体", (float)12.5, FontStyle.Bold);
+            System.Drawing.Font mHeadFont = new Font("宋体", 12.5f);
+            System.Drawing.Font mHeadFont3 = new Font("宋体", 12.5f, FontStyle.Bold);
             System.Drawing.Font mHeadFont2 = new Font("楷体_GB2312", 11, System.Drawing.FontStyle.Bold);
             System.Drawing.Font mHeadFont4 = new Font("宋体", 9);
             System.Drawing.Font mHeadFont5 = new Font("Arial", 14, System.Drawing.FontStyle.Bold);
