@@ -406,15 +406,15 @@ namespace MachineMain
                 // ============================================================================//
                 int row = 0;
                 int tempRow = 0;
-                string FormRFID = "";
+                string SectionTitle = "";
                 List<int> Px = null;
                 List<int> Py = null;
-                int FormRFIDY = 0;
+                int SectionTitleY = 0;
                 x = PrintX + 30 + 405;
                 // The right-hand requirement column begins one row up, level with the plate-size
                 // header row.
                 y = y - 20;
-                FormRFIDY = y;
+                SectionTitleY = y;
                 // 刀模
                 if (PrintJobTable.Rows[0]["QuireNum"].ToString() != ""
                     && PrintJobTable.Rows[0]["QuireNum"].ToString() != "0")
@@ -489,20 +489,20 @@ namespace MachineMain
                 #region 基本
                 if (row != 0)
                 {
-                    FormRFID = "基\r\n本";
+                    SectionTitle = "基\r\n本";
                     switch (row)
                     {
                         // Same two-row minimum for the label as in the process sections below.
                         case 1:
-                            PrintRow(x, FormRFIDY, FormRFID, bFont, e);
-                            y = FormRFIDY + 2 * 20;
+                            PrintRow(x, SectionTitleY, SectionTitle, bFont, e);
+                            y = SectionTitleY + 2 * 20;
                             x1 = x - 2;
                             y1 = y - 2;
                             PrintLine(x1,
                                  y1, x1 + 405 + 30 - 2, y1, pen, e);
                             break;
                         default:
-                            PrintRow(x, FormRFIDY, FormRFID, bFont, e);
+                            PrintRow(x, SectionTitleY, SectionTitle, bFont, e);
                             x1 = x - 2;
                             y1 = y - 2;
                             PrintLine(x1,
@@ -511,7 +511,7 @@ namespace MachineMain
                     }
                 }
                 row = 0;
-                FormRFIDY = y;
+                SectionTitleY = y;
                 #endregion
                 // ===================================================
                 // 油墨与上光特殊要求
@@ -562,19 +562,19 @@ namespace MachineMain
                 }
                 if (row != 0)
                 {
-                    FormRFID = "号\r\n码";
+                    SectionTitle = "号\r\n码";
                     switch (row)
                     {
                         case 1:
-                            PrintRow(x, FormRFIDY, FormRFID, bFont, e);
-                            y = FormRFIDY + 2 * 20;
+                            PrintRow(x, SectionTitleY, SectionTitle, bFont, e);
+                            y = SectionTitleY + 2 * 20;
                             x1 = x - 2;
                             y1 = y - 2;
                             PrintLine(x1,
                                  y1, x1 + 405 + 30 - 2, y1, pen, e);
                             break;
                         default:
-                            PrintRow(x, FormRFIDY, FormRFID, bFont, e);
+                            PrintRow(x, SectionTitleY, SectionTitle, bFont, e);
                             x1 = x - 2;
                             y1 = y - 2;
                             PrintLine(x1,
@@ -584,7 +584,7 @@ namespace MachineMain
                     }
                 }
                 row = 0;
-                FormRFIDY = y;
+                SectionTitleY = y;
                 // ==================================================
                 // 打印内容确定
                 // ==================================================
@@ -608,7 +608,7 @@ namespace MachineMain
                     #region 卷式
                     case "卷式票据":
                     case "卷式账单":
-                        FormRFID = "卷\r\n式";
+                        SectionTitle = "卷\r\n式";
                         if (PrintJobTable.Rows[0]["Wrap"].ToString() != "")
                         {
                             PrintRow(Px[row], Py[row],
@@ -647,7 +647,7 @@ namespace MachineMain
                     #endregion
                     #region 本式
                     case "本式票据":
-                        FormRFID = "本\r\n式";
+                        SectionTitle = "本\r\n式";
                         if (PrintJobTable.Rows[0]["Paperback"].ToString() != "")
                         {
                             PrintRow(Px[row], Py[row],
@@ -701,7 +701,7 @@ namespace MachineMain
                     #endregion
                     #region 信封
                     case "信封":
-                        FormRFID = "信\r\n封";
+                        SectionTitle = "信\r\n封";
                         if (PrintJobTable.Rows[0]["EnvelopeMode"].ToString() != "")
                         {
                             PrintRow(Px[row], Py[row], "型号规格", bFont, e);
@@ -749,7 +749,7 @@ namespace MachineMain
                 // rows and 0 items take none.
                 tempRow = (row + 1) / 2;
                 EndHeight = EndHeight + tempRow;
-                y = FormRFIDY + tempRow * 20;
+                y = SectionTitleY + tempRow * 20;
                 switch (tempRow)
                 {
                     case 0:
@@ -757,15 +757,15 @@ namespace MachineMain
                     // The section label is two stacked characters and needs 40 units. A one-row
                     // section is therefore stretched to two rows before the divider line is drawn.
                     case 1:
-                        PrintRow(x, FormRFIDY, FormRFID, bFont, e);
-                        y = FormRFIDY + 2 * 20;
+                        PrintRow(x, SectionTitleY, SectionTitle, bFont, e);
+                        y = SectionTitleY + 2 * 20;
                         x1 = x - 2;
                         y1 = y - 2;
                         PrintLine(x1,
                              y1, x1 + 405 + 30 - 2, y1, pen, e);
                         break;
                     default:
-                        PrintRow(x, FormRFIDY, FormRFID, bFont, e);
+                        PrintRow(x, SectionTitleY, SectionTitle, bFont, e);
                         x1 = x - 2;
                         y1 = y - 2;
                         PrintLine(x1,
@@ -773,7 +773,7 @@ namespace MachineMain
                         break;
                 }
                 row = 0;
-                FormRFIDY = y;
+                SectionTitleY = y;
                 // Ten slots, two columns by five rows, one for each of the ten packing checks
                 // below.
                 Px = new List<int>();
@@ -884,22 +884,22 @@ namespace MachineMain
                 }
                 tempRow = (row + 1) / 2;
                 EndHeight = EndHeight + tempRow;
-                y = FormRFIDY + tempRow * 20;
-                FormRFID = "包\r\n装";
+                y = SectionTitleY + tempRow * 20;
+                SectionTitle = "包\r\n装";
                 switch (tempRow)
                 {
                     case 0:
                         break;
                     case 1:
-                        PrintRow(x, FormRFIDY, FormRFID, bFont, e);
-                        y = FormRFIDY + 2 * 20;
+                        PrintRow(x, SectionTitleY, SectionTitle, bFont, e);
+                        y = SectionTitleY + 2 * 20;
                         x1 = x - 2;
                         y1 = y - 2;
                         PrintLine(x1,
                              y1, x1 + 405 + 30 - 2, y1, pen, e);
                         break;
                     default:
-                        PrintRow(x, FormRFIDY, FormRFID, bFont, e);
+                        PrintRow(x, SectionTitleY, SectionTitle, bFont, e);
                         x1 = x - 2;
                         y1 = y - 2;
                         PrintLine(x1,
@@ -907,7 +907,7 @@ namespace MachineMain
                         break;
                 }
                 row = 0;
-                FormRFIDY = y;
+                SectionTitleY = y;
                 #endregion
                 #region 单位
                 // Splits the rows left on the right side into three equal bands for agreement
@@ -915,7 +915,7 @@ namespace MachineMain
                 // 7, notePage = (28 − 7) / 3 = 7, so the bands start at y, y + 140 and y + 280.
                 int notePage = (28 - EndHeight) / 3;
                 x = PrintX + 30 + 405;
-                FormRFIDY = y;
+                SectionTitleY = y;
                 PrintRow(x, y, "协\r\n议\r\n书\r\n备\r\n注", bFont, e);
                 string strA = "";
                 string strB = "";
@@ -950,7 +950,7 @@ namespace MachineMain
                 PrintRow(x + 25, y, strB, tFont, e);
 
                 x = PrintX + 30 + 405;
-                y = FormRFIDY + 20 * notePage;
+                y = SectionTitleY + 20 * notePage;
                 PrintLine(x - 2, y - 2, x + 435 - 4, y - 2, pen, e);
                 PrintRow(x, y, "生\r\n产\r\n单\r\n备\r\n注", bFont, e);
                 strA = PrintJobTable.Rows[0]["JobMemo"].ToString();
@@ -979,7 +979,7 @@ namespace MachineMain
                 PrintRow(x + 25, y, strB, tFont, e);
 
                 x = PrintX + 30 + 405;
-                y = FormRFIDY + 2 * notePage * 20;
+                y = SectionTitleY + 2 * notePage * 20;
                 PrintLine(x - 2,
                      y - 2, x + 435 - 4, y - 2, pen, e);
                 PrintRow(x, y, "反\r\n馈\r\n情\r\n况", bFont, e);
