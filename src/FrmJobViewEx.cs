@@ -1017,7 +1017,6 @@ namespace MachineMain
                 #region 黑标、印张摆布位置
                 x = PrintX;
                 y = PrintY + 140;
-                Graphics GraphX = e.Graphics;
                 if (PrintJobTable.Rows[0]["ProdMode"].ToString() == "信封")
                 {
                     // 信封型号
@@ -1065,7 +1064,7 @@ namespace MachineMain
                         EnvelopeWidth, EnvelopeSpec,
                         WindowLeftSpace, WindowTopSpace,
                         WindowHeight, WindowWidth,
-                        480, 390, GraphX);
+                        480, 390, e.Graphics);
 
                 }
                 else
